@@ -31,7 +31,7 @@ public class ZombieAttackPoint1 : MonoBehaviour
         clone = (Rigidbody)Instantiate(Attackprfeb, transform.position, transform.rotation);
         // A fixed force that always pushes left along x, whatever the spawn rotation; z gets 0.
         clone.rigidbody.AddForce(new Vector2(-300, 0));
-        StopCoroutine("waiting");
+        yield break;
     }
 
     public virtual void Main()

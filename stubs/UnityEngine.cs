@@ -56,7 +56,7 @@ public class Rigidbody : Component
 
 public class MonoBehaviour : Component
 {
-    record Coroutine(MonoBehaviour owner, string name, IEnumerator routine)
+    record Coroutine(IEnumerator routine)
     {
         public float resumeAt;
     }
@@ -66,19 +66,17 @@ public class MonoBehaviour : Component
 
     public void StartCoroutine(string methodName)
     {
-        var coroutine = new Coroutine(this, methodName, (IEnumerator)GetType().GetMethod(methodName).Invoke(this, null));
+        var coroutine = new Coroutine((IEnumerator)GetType().GetMethod(methodName).Invoke(this, null));
         running.Add(coroutine);
         Resume(coroutine);
     }
-
-    public void StopCoroutine(string methodName) => running.Remove(running.Find(c => c.owner == this && c.name == methodName));
 
     // The host's part: one engine frame of the given seconds.
     public static void RunFrame(float seconds)
     {
         time += seconds;
         foreach (var coroutine in running.ToArray())
-            if (coroutine.resumeAt <= time && running.Contains(coroutine))
+            if (coroutine.resumeAt <= time)
                 Resume(coroutine);
     }
 
