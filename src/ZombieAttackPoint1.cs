@@ -27,8 +27,7 @@ public class ZombieAttackPoint1 : MonoBehaviour
     public virtual IEnumerator waiting()
     {
         yield return new WaitForSeconds(0.15f);
-        Rigidbody clone = null;
-        clone = (Rigidbody)Instantiate(Attackprfeb, transform.position, transform.rotation);
+        Rigidbody clone = (Rigidbody)Instantiate(Attackprfeb, transform.position, transform.rotation);
         // A fixed force that always pushes left along x, whatever the spawn rotation; z gets 0.
         clone.rigidbody.AddForce(new Vector2(-300, 0));
         yield break;
