@@ -30,7 +30,6 @@ public class ZombieAttackPoint3 : MonoBehaviour
         Rigidbody clone = (Rigidbody)Instantiate(Attackprfeb, transform.position, transform.rotation);
         // A fixed force that always pushes left along x, whatever the spawn rotation; z gets 0.
         clone.rigidbody.AddForce(new Vector2(-300, 0));
-        yield break;
     }
 
     public virtual void Main()
